@@ -22,5 +22,12 @@ namespace GameOfLife.Windows
             universeViewer.SetNewUniverse(universe);
             grid.DisplayCells();
         }
+
+        private void nudOffset_ValueChanged(object sender, EventArgs e)
+        {
+            universeViewer.HOffset = (int)nudHOffset.Value;
+            universeViewer.VOffset = (int)nudVOffset.Value;
+            grid.Invalidate();
+        }
     }
 }
