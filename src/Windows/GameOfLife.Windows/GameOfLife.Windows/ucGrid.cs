@@ -112,7 +112,9 @@ namespace GameOfLife.Windows
 
                 //Update universe and redraw cell
                 var newState = this.UniverseViewer.ToggleCellState(x, y);
-                ShowCell(x, y, this.CreateGraphics(), newState);
+                Graphics gfx = this.CreateGraphics();
+                ShowCell(x, y, gfx, newState);
+                gfx.Dispose();
 
                 //Regenerate active list
                 activeCells = this.UniverseViewer.GetActiveCells(NumberOfCellsAcross, NumberOfCellsDown);
@@ -137,6 +139,7 @@ namespace GameOfLife.Windows
 
             //display newly alive 
             DisplayActiveCells(gfx);
+            gfx.Dispose();
         }
     }
 }
