@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
@@ -90,7 +89,7 @@ namespace GameOfLife.Windows
 
             if (!(isCurrentlyDisplayed == newState))
             {
-                g.FillRectangle(brush, (float)((x - 1) * CellSizeInPixels + 2), (float)((y - 1) * CellSizeInPixels + 2), CellSizeInPixels - 1, CellSizeInPixels - 1);
+                g.FillRectangle(brush, (x - 1) * CellSizeInPixels + 2, (y - 1) * CellSizeInPixels + 2, CellSizeInPixels - 1, CellSizeInPixels - 1);
 
                 if (newState)
                 {
@@ -105,10 +104,8 @@ namespace GameOfLife.Windows
         {
             if (this.UniverseViewer != null)
             {
-                decimal f = (decimal)(e.X / CellSizeInPixels);
-                int x = (int)Math.Round(f, 0) + 1;
-                decimal g = (decimal)(e.Y / CellSizeInPixels);
-                int y = (int)Math.Round(g, 0) + 1;
+                int x = e.X / CellSizeInPixels + 1;
+                int y = e.Y / CellSizeInPixels + 1;
 
                 //Update universe and redraw cell
                 var newState = this.UniverseViewer.ToggleCellState(x, y);
