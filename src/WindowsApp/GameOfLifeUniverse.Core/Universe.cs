@@ -58,8 +58,7 @@ namespace GameOfLife
             }
             else
             {
-                Location l = new Location(X, Y);
-                return new Cell(l, false);
+                return new Cell(new Location(X, Y), false);
             }
         }
         public Cell GetCell(Location location)
